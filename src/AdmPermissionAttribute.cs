@@ -1,7 +1,6 @@
 namespace Gallatro.Emcs.Common.Common
 {
     using System;
-    using Gallatro.Emcs.Common.Messages;
 
     /// <summary>
     /// Marker with no data, allowed only on fields.

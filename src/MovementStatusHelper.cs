@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using Gallatro.Emcs.Common.Common.Enums;
 using Gallatro.Emcs.Common.Common.Interfaces;
-using Gallatro.Emcs.Common.DB;
-using Gallatro.Emcs.Common.DB.PreconditionChecks;
-using Gallatro.Emcs.Common.DB.PreconditionChecks.MessageStatusChecks;
-using Gallatro.Emcs.Common.DB.Schema.BPM;
 
 namespace Gallatro.Emcs.Common.Common
 {

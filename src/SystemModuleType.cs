@@ -1,4 +1,4 @@
-namespace Gallatro.Emcs.Common.Common
+namespace Gallatro.Emcs.Common.Common.Enums
 {
 	using System;
 

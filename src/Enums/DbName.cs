@@ -5,7 +5,7 @@ namespace Gallatro.Emcs.Common.Common.Enums
     /// <summary>
     /// Stored code for a constant. ParseByDbName matches it exactly and case-sensitively.
     /// </summary>
-    public class DbName : Attribute, IStringAttribute
+    public partial class DbName : Attribute, IStringAttribute
     {
         #region Properties
 
@@ -22,6 +22,7 @@ namespace Gallatro.Emcs.Common.Common.Enums
         public DbName(string value)
         {
             StringValue = value;
+            Name = value;
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-using Gallatro.Emcs.Common.Common.Validation;
 
 using System.Reflection;
 

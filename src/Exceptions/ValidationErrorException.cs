@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Text;
-using Gallatro.Emcs.Common.Common.Validation;
 
 namespace Gallatro.Emcs.Common.Common.Exceptions
 {

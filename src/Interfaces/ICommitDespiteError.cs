@@ -1,0 +1,10 @@
+namespace Gallatro.Emcs.Common.Common.Interfaces
+{
+    /// <summary>
+    /// Marker for exceptions after which TransactionCallback commits what the work wrote before
+    /// rethrowing.
+    /// </summary>
+    public interface ICommitDespiteError
+    {
+    }
+}
