@@ -317,6 +317,7 @@ namespace Gallatro.Emcs.Common.Common
             result.Add("CD724A-MSG.EMCS", MessageType.IE724);
             result.Add("CD725A-MSG.EMCS", MessageType.IE725);
             result.Add("CD734A-MSG.EMCS", MessageType.IE734);
+            result.Add("CD770A-MSG.EMCS", MessageType.IE770);
             result.Add("CD801A-MSG.EMCS", MessageType.IE801);
             result.Add("CD802A-MSG.EMCS", MessageType.IE802);
             result.Add("CD803A-MSG.EMCS", MessageType.IE803);
@@ -349,8 +350,7 @@ namespace Gallatro.Emcs.Common.Common
             result.Add("CD705APL-MSG.EMCS", MessageType.PL705);
             result.Add("CD716APL-MSG.EMCS", MessageType.PL716);
             result.Add("CD733APL-MSG.EMCS", MessageType.PL733);
-            // The PL734 code is read back as IE734, not PL734.
-            result.Add("CD734APL-MSG.EMCS", MessageType.IE734);
+            result.Add("CD734APL-MSG.EMCS", MessageType.PL734);
             result.Add("CD809APL-MSG.EMCS", MessageType.PL809);
             result.Add("CD812APL-MSG.EMCS", MessageType.PL812);
             result.Add("CD814APL-MSG.EMCS", MessageType.PL814);

@@ -211,11 +211,11 @@ namespace Gallatro.Emcs.Common.Common
         }
 
         /// <summary>
-        /// Despite "Flat", this passes recursive = true.
+        /// Looks only at the arguments' own properties, not into the objects they hold.
         /// </summary>
         public static T FindParameterOfTypeFlat<T>(params object[] args) where T : class
         {
-            return FindParameterOfType<T>(true, args);
+            return FindParameterOfType<T>(false, args);
         }
 
         /// <summary>
