@@ -109,7 +109,8 @@ namespace Gallatro.Emcs.Common.Common
             return ns.ToArray().FirstOrDefault(i => !tmsQualifiedNames.ContainsValue(i) 
                 && !ddtypesQualifiedNames.ContainsValue(i) 
                 && !emcstypesQualifiedNames.ContainsValue(i)
-                && !pltypesQualifiedNames.ContainsValue(i));
+                && !pltypesQualifiedNames.ContainsValue(i)
+                && !ddheaderQualifiedNames.ContainsValue(i));
         }
 
         public static XmlQualifiedName GetCurrentNamespaceByType(EnvelopeMessageType messageType)
@@ -202,7 +203,7 @@ namespace Gallatro.Emcs.Common.Common
         {
             if(prefixes == null)
             {
-                prefixes = new string[] { tmsPrefix, ddtypesPrefix, emcstypesPrefix, pltypesPrefix };
+                prefixes = new string[] { tmsPrefix, ddheadertypesPrefix, ddtypesPrefix, emcstypesPrefix, pltypesPrefix };
             }
             if(ieVersionPatterns == null || plVersionPatterns == null || ddVersionPatterns == null || notifVersionPatterns == null || oldEnvelopeVersionPatterns == null)
             {
@@ -581,7 +582,7 @@ namespace Gallatro.Emcs.Common.Common
         {
             Dictionary<int, XmlSerializerNamespaces> ns = new Dictionary<int, XmlSerializerNamespaces>();
 
-            if (messageType.HasAnyOfSystemModules(SystemModuleType.eAD | SystemModuleType.eSAD))
+            if (messageType.HasAnyOfSystemModules(SystemModuleType.eAD | SystemModuleType.eSAD, SystemModuleType.Notification))
             {
                 // The branch depends on the enum name's text: names beginning with "IE" use the EU
                 // patterns with the "IE" stripped, and all others use the PL patterns with the
@@ -621,7 +622,7 @@ namespace Gallatro.Emcs.Common.Common
                     }
                 }
             }
-            else if (messageType.HasAllSystemModules(SystemModuleType.eDD))
+            else if (messageType.HasAllSystemModules(SystemModuleType.eDD, SystemModuleType.Notification))
             {
                 // For example, DD704 from 6 yields versions 6–14. Every version needs a ddtypes
                 // entry, and each entry up to 14 is present.

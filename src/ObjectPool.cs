@@ -24,7 +24,6 @@ namespace Gallatro.Emcs.Common.Common
 			if (bag.TryTake(out item)) return item;
 			else {
 				item = func.Invoke();
-				bag.Add(item);
 				return item;
 			}
 		}

@@ -190,13 +190,14 @@ namespace Gallatro.Emcs.Common.Common
             string xml = Encoding.UTF8.GetString(xmlBytes);
 
             // Word boundaries keep "Pin" from matching "PinCode". Every occurrence of the name in
-            // the text is a match.
+            // the text is a match. They are replaced from the last to the first, so that the
+            // indexes of those still to come are not moved by a replacement.
             var regexTagName = new Regex(string.Format(@"\b{0}\b", Regex.Escape(tagName)));
 
             var newXml = xml;
 
             var matchedTags = regexTagName.Matches(xml);
-            foreach (Match match in matchedTags)
+            foreach (Match match in matchedTags.Cast<Match>().Reverse())
             {
                 newXml = ReplaceElementValue(newXml, match, content);
             }
@@ -215,6 +216,9 @@ namespace Gallatro.Emcs.Common.Common
             int startOfTag = match.Index;
             // A count of startOfTag + 1 searches back to the start of the string.
             int end = msg.LastIndexOf('<', startOfTag, startOfTag + 1);
+            // A closing tag has no value of its own to replace.
+            if (msg[end + 1] == '/')
+                return msg;
             string nameSpace = string.Empty;
             // The 2 accounts for '<' and ':'. For "<Pin" the length is -1, so no prefix is taken.
             int length = startOfTag - end - 2;
