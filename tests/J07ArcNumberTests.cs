@@ -35,7 +35,7 @@ namespace Gallatro.Emcs.Common.Common.Tests
         public void J7_ValidateNamesWhatIsWrong()
         {
             string valid = Arc("PL");
-            string wrongDigit = valid.Substring(0, 20) + ((valid[20] - '0' + 1) % 10);
+            string wrongDigit = Numbers.WrongDigit(valid);
             string error;
 
             Assert.False(ArcNumber.Validate(wrongDigit, out error));
