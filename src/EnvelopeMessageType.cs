@@ -10,12 +10,14 @@ namespace Gallatro.Emcs.Common.Common
         /// </summary>
         [ElementName("EADToTrader")]
         [SystemModule(SystemModuleType.eAD | SystemModuleType.eSAD)]
+        [MessageSystem(MessageSystemType.AD)]
         EADToTrader,
         /// <summary>
         /// Shared by the eAD and eSAD modules, like EADToTrader.
         /// </summary>
         [SystemModule(SystemModuleType.eAD | SystemModuleType.eSAD)]
         [ElementName("TraderToEAD")]
+        [MessageSystem(MessageSystemType.AD)]
         TraderToEAD,
         /// <summary>
         /// Marked with None, so a flag test against any single module never matches it.
@@ -28,9 +30,11 @@ namespace Gallatro.Emcs.Common.Common
         TraderToEMCS,
         [ElementName("EDDToTrader")]
         [SystemModule(SystemModuleType.eDD)]
+        [MessageSystem(MessageSystemType.DD)]
         EDDToTrader,
         [ElementName("TraderToEDD")]
         [SystemModule(SystemModuleType.eDD)]
+        [MessageSystem(MessageSystemType.DD)]
         TraderToEDD
     }
 }

@@ -574,15 +574,14 @@ namespace Gallatro.Emcs.Common.Common
 
         /// <summary>
         /// Builds one namespace set for each version from versionFrom to the highest key of the
-        /// chosen pattern table. A type with none of the handled modules still gets an empty table
-        /// stored. The lookups that take a version then fall back to their defaults, while
-        /// GetCurrentNamespacesForDeserializationByType returns null for it.
+        /// chosen pattern table. A type whose module set is None, such as the dictionary messages,
+        /// takes the eAD/eSAD branch, where its name picks the EU or the PL patterns.
         /// </summary>
         private static void SetNamespacesForMessageType(MessageType messageType, int versionFrom, string prefix)
         {
             Dictionary<int, XmlSerializerNamespaces> ns = new Dictionary<int, XmlSerializerNamespaces>();
 
-            if (messageType.HasAnyOfSystemModules(SystemModuleType.eAD | SystemModuleType.eSAD, SystemModuleType.Notification))
+            if (messageType.HasAnyOfSystemModules(SystemModuleType.eAD | SystemModuleType.eSAD, SystemModuleType.Notification) || messageType.HasOnlySystemModules(SystemModuleType.None))
             {
                 // The branch depends on the enum name's text: names beginning with "IE" use the EU
                 // patterns with the "IE" stripped, and all others use the PL patterns with the

@@ -12,9 +12,13 @@ namespace Gallatro.Emcs.Common.Common.Tests
             Assert.Equal(EnvelopeMessageType.EMCSToTrader, EnvelopeMessageTypeHelper.GetEnvelopeMessageTypeByRootElementName("EMCSToTrader"));
             Assert.Throws<KeyNotFoundException>(() => EnvelopeMessageTypeHelper.GetEnvelopeMessageTypeByRootElementName("tradertoedd"));
 
-            // No envelope type carries MessageSystemAttribute, so each serves every system.
-            Assert.True(EnvelopeMessageTypeHelper.IsEnvelopeMessageTypeForSystem(EnvelopeMessageType.EADToTrader, MessageSystemType.DD));
-            Assert.True(EnvelopeMessageTypeHelper.IsEnvelopeMessageTypeForSystem(EnvelopeMessageType.TraderToEDD, MessageSystemType.ALL));
+            // The eAD and eDD directions are marked with their system; the EMCS ones are unmarked and serve every system.
+            Assert.True(EnvelopeMessageTypeHelper.IsEnvelopeMessageTypeForSystem(EnvelopeMessageType.EADToTrader, MessageSystemType.AD));
+            Assert.False(EnvelopeMessageTypeHelper.IsEnvelopeMessageTypeForSystem(EnvelopeMessageType.EADToTrader, MessageSystemType.DD));
+            Assert.True(EnvelopeMessageTypeHelper.IsEnvelopeMessageTypeForSystem(EnvelopeMessageType.TraderToEDD, MessageSystemType.DD));
+            Assert.False(EnvelopeMessageTypeHelper.IsEnvelopeMessageTypeForSystem(EnvelopeMessageType.TraderToEDD, MessageSystemType.AD));
+            Assert.True(EnvelopeMessageTypeHelper.IsEnvelopeMessageTypeForSystem(EnvelopeMessageType.TraderToEMCS, MessageSystemType.AD));
+            Assert.True(EnvelopeMessageTypeHelper.IsEnvelopeMessageTypeForSystem(EnvelopeMessageType.TraderToEMCS, MessageSystemType.DD));
         }
     }
 }

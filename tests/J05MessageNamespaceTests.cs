@@ -50,7 +50,8 @@ namespace Gallatro.Emcs.Common.Common.Tests
         {
             Assert.Equal(new[] { "tms=urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:TMS:V3.13" },
                 Namespaces(MessageNamespaceHelper.GetCurrentNamespacesForDeserializationByType(MessageType.ECS_IE501)));
-            Assert.Null(MessageNamespaceHelper.GetCurrentNamespacesForDeserializationByType(MessageType.IE734));
+            Assert.Equal(new[] { "ie734=http://emcs.dgtaxud.ec/v10/cd734/ie", "tms=http://emcs.dgtaxud.ec/v10/tms" },
+                Namespaces(MessageNamespaceHelper.GetNamespacesForDeserializationByTypeAndVersion(MessageType.IE734, 1)));
             Assert.Equal(new[] { "tms=urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:TMS:V3.13" },
                 Namespaces(MessageNamespaceHelper.GetNamespacesForDeserializationByTypeAndVersion(MessageType.IE836, 3)));
             Assert.Equal(new[] { "ddHeaderType=http://www.mf.gov.pl/schematy/EDD/DDHEADERTYPE/2025/03/", "ddTypes=http://www.mf.gov.pl/schematy/EDD/DDTYPES/2025/03/" },
@@ -61,7 +62,10 @@ namespace Gallatro.Emcs.Common.Common.Tests
         public void J5_AllVersionsNewestFirstAndVersionOfDocument()
         {
             Assert.Equal(new[] { 15, 14 }, MessageNamespaceHelper.GetAllVersionsByType(MessageType.IE836).Keys);
-            Assert.Empty(MessageNamespaceHelper.GetAllVersionsByType(MessageType.IE734));
+            Assert.Equal(Enumerable.Range(4, 12).Reverse(), MessageNamespaceHelper.GetAllVersionsByType(MessageType.IE770).Keys);
+            Assert.Equal("urn:publicid:-:EC:DGTAXUD:EMCS:PHASE4:IE770:V3.13", MessageNamespaceHelper.GetCurrentNamespaceByType(MessageType.IE770).Namespace);
+            Assert.Equal(Enumerable.Range(3, 13).Reverse(), MessageNamespaceHelper.GetAllVersionsByType(MessageType.PL734).Keys);
+            Assert.Equal("urn:publicid:-:PL:GOV:MF:EMCS:PHASE3:PL734:V1.20", MessageNamespaceHelper.GetAllVersionsByType(MessageType.PL734)[4].Namespace);
             Assert.Equal("http://www.mf.gov.pl/schematy/EDD/DD815/2025/03/", MessageNamespaceHelper.GetAllVersionsByType(MessageType.DD815)[14].Namespace);
 
             int version;
