@@ -38,8 +38,8 @@ namespace Gallatro.Emcs.Common.Common {
 			Dictionary<String, EnvelopeMessageType> typesByRoot = new Dictionary<string, EnvelopeMessageType>();
 			typesByRoot.Add("EADToTrader", EnvelopeMessageType.EADToTrader);
 			typesByRoot.Add("TraderToEAD", EnvelopeMessageType.TraderToEAD);
-			typesByRoot.Add("EMCSToTrader", EnvelopeMessageType.EMCSToTrader);
-			typesByRoot.Add("TraderToEMCS", EnvelopeMessageType.TraderToEMCS);
+			typesByRoot.Add("EMCS-TRADER", EnvelopeMessageType.EMCSToTrader);
+			typesByRoot.Add("TRADER-EMCS", EnvelopeMessageType.TraderToEMCS);
 			typesByRoot.Add("EDDToTrader", EnvelopeMessageType.EDDToTrader);
 			typesByRoot.Add("TraderToEDD", EnvelopeMessageType.TraderToEDD);
 			return typesByRoot;

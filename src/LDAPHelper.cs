@@ -26,16 +26,18 @@ namespace Gallatro.Emcs.Common.Common
             // ze względu użycie tego samego konta na dwóch domenach
             var account = username.Split('\\').Last();
 
-            var ds = new DirectorySearcher(entry)
+            using (entry)
+            using (var ds = new DirectorySearcher(entry)
             {
                 Filter = string.Format("{0}={1}", AccountNameAttribute, EscapeFilterValue(account)),
                 ReferralChasing = ReferralChasingOption.All,
                 SearchScope = SearchScope.Subtree
-            };
-
-            var result = ds.FindOne();
-            log.DebugFormat("AD: Znaleziony rekord: {0}", result != null ? result.Path : "BRAK");
-            return result != null;
+            })
+            {
+                var result = ds.FindOne();
+                log.DebugFormat("AD: Znaleziony rekord: {0}", result != null ? result.Path : "BRAK");
+                return result != null;
+            }
         }
 
         /// <summary>

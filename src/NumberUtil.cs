@@ -11,9 +11,9 @@ namespace Gallatro.Emcs.Common.Common
 
         public static bool TryParseDecimal(string data, string separators, out decimal value)
         {
-            // The current culture is tried first. After that, each separator is tried in turn as
-            // the decimal separator, so "1,5" parses as 1.5 with ",".
-            if(decimal.TryParse(data, out value))
+            // The current culture is tried first, without group separators. After that, each
+            // separator is tried in turn as the decimal separator, so "1,5" parses as 1.5 with ",".
+            if(decimal.TryParse(data, NumberStyles.Float, CultureInfo.CurrentCulture, out value))
             {
                 return true;
             }

@@ -158,10 +158,17 @@ namespace Gallatro.Emcs.Common.Common
 
         /// <summary>
         /// Searches depth-first, in property order, and returns the first non-null property value
-        /// assignable to type.
+        /// assignable to type. Each object is searched once, so a reference cycle, such as a child
+        /// pointing back to its parent, ends.
         /// </summary>
         public static object FindPropertyValueByType(this object obj, Type type, bool recursive)
         {
+            return obj.FindPropertyValueByType(type, recursive, new List<object>());
+        }
+
+        private static object FindPropertyValueByType(this object obj, Type type, bool recursive, List<object> visited)
+        {
+            visited.Add(obj);
             PropertyInfo[] properties = obj.GetType().GetProperties();
             foreach (PropertyInfo p in properties)
             {
@@ -191,16 +198,15 @@ namespace Gallatro.Emcs.Common.Common
                     continue;
                 }
 
-                // Value types, arrays and collections are not searched into. Collection elements
-                // are never inspected.
-                if (p.PropertyType.IsValueType || p.PropertyType.IsPrimitive || p.PropertyType.IsArray || propertyValue is IEnumerable)
+                // Value types, arrays, collections and objects already searched are not searched
+                // into. Collection elements are never inspected.
+                if (p.PropertyType.IsValueType || p.PropertyType.IsPrimitive || p.PropertyType.IsArray || propertyValue is IEnumerable
+                    || visited.Exists(v => ReferenceEquals(v, propertyValue)))
                 {
                     continue;
                 }
                 
-                // Nothing tracks objects already visited, so the search depends on the object
-                // graph having no reference cycles.
-                object foundValue = propertyValue.FindPropertyValueByType(type, true);
+                object foundValue = propertyValue.FindPropertyValueByType(type, true, visited);
                 if (foundValue != null)
                 {
                     return foundValue;

@@ -141,9 +141,10 @@ namespace Gallatro.Emcs.Common.Common
 		{
 			lock(instanceLock)
 			{
-				// Up to 100 attempts are made with no delay between them. After each failure, the
-				// pool for this connection is cleared so the next attempt does not reuse a pooled
-				// connection.
+				// Up to 100 attempts are made, 100 ms apart. After each failure, the pool for this
+				// connection is cleared so the next attempt does not reuse a pooled connection, and
+				// the failed connection is disposed. A refused login (ORA-01017) fails the same way
+				// every time and each try counts towards locking the account, so it ends the attempts.
 				for (int i=0; i < numOfAttempts; i++)
 				{
 					var conn = new OracleConnection(this.connString);
@@ -154,6 +155,7 @@ namespace Gallatro.Emcs.Common.Common
 						var command = OracleHelper.GetOracleCommand(sql, conn);
 						// The session user is read once and is used only in log entries.
 						this.user = (string)command.ExecuteScalar();
+						command.Dispose();
 						this.Connection = conn;
 						handler = new StateChangeEventHandler(StateChangeHandler);
 						timer = new Timer();
@@ -181,9 +183,15 @@ namespace Gallatro.Emcs.Common.Common
 						{
 							log.Warn(ee, ee);
 						}
+						TryDispose(conn);
+						if (e is OracleException && ((OracleException)e).Number == 1017)
+						{
+							break;
+						}
+						Thread.Sleep(100);
 					}
 				}
-				// Reached only after all attempts have failed.
+				// Reached only after all attempts have failed or a login was refused.
 				throw new Exception("Nie udało się otworzyć połączenia");
 			}
 		}
@@ -197,8 +205,9 @@ namespace Gallatro.Emcs.Common.Common
 
 				this.Connection.StateChange -= handler;
 
+				var wasOpen = this.Connection.State != ConnectionState.Closed;
 				this.Connection.Close();
-				MarkClose();
+				if (wasOpen) MarkClose();
 
 				TryDispose(this.Connection);
 
@@ -249,8 +258,9 @@ namespace Gallatro.Emcs.Common.Common
 					{
 						this.Connection.StateChange -= handler;
 
+						var wasOpen = this.Connection.State != ConnectionState.Closed;
 						this.Connection.Close();
-						MarkClose();
+						if (wasOpen) MarkClose();
 					}
 					catch (Exception e)
 					{

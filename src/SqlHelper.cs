@@ -131,8 +131,8 @@ namespace Gallatro.Emcs.Common.Common
                         }
 
                         // The parameter name is used as a regex pattern, so every occurrence in
-                        // the text is replaced.
-                        sql = Regex.Replace(sql, name, value);
+                        // the text is replaced; the word boundary keeps :a from matching in :ab.
+                        sql = Regex.Replace(sql, name + @"\b", value);
                     }
                 }
 

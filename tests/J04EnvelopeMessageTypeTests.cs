@@ -9,7 +9,8 @@ namespace Gallatro.Emcs.Common.Common.Tests
         public void J4_RootElementToEnvelopeTypeAndSystem()
         {
             Assert.Equal(EnvelopeMessageType.TraderToEDD, EnvelopeMessageTypeHelper.GetEnvelopeMessageTypeByRootElementName("TraderToEDD"));
-            Assert.Equal(EnvelopeMessageType.EMCSToTrader, EnvelopeMessageTypeHelper.GetEnvelopeMessageTypeByRootElementName("EMCSToTrader"));
+            Assert.Equal(EnvelopeMessageType.EMCSToTrader, EnvelopeMessageTypeHelper.GetEnvelopeMessageTypeByRootElementName("EMCS-TRADER"));
+            Assert.Equal(EnvelopeMessageType.TraderToEMCS, EnvelopeMessageTypeHelper.GetEnvelopeMessageTypeByRootElementName("TRADER-EMCS"));
             Assert.Throws<KeyNotFoundException>(() => EnvelopeMessageTypeHelper.GetEnvelopeMessageTypeByRootElementName("tradertoedd"));
 
             // The eAD and eDD directions are marked with their system; the EMCS ones are unmarked and serve every system.

@@ -51,7 +51,10 @@ namespace Gallatro.Emcs.Common.Common.Tests
             Assert.Contains("Password=*****;Data Source", warning);
             Assert.DoesNotContain("Unicode", warning.Substring(warning.IndexOf(" na ")));
 
+            var watch = System.Diagnostics.Stopwatch.StartNew();
             var e = Assert.Throws<Exception>(() => proxy.Open());
+            // The attempts are 100 ms apart, not fired at the server one after another.
+            Assert.True(watch.Elapsed >= TimeSpan.FromSeconds(9), watch.Elapsed.ToString());
             Assert.Equal("Nie udało się otworzyć połączenia", e.Message);
             Assert.Null(proxy.Connection);
             Assert.Equal(100, Logged(typeof(OracleConnectionProxy)).Count(m => m.StartsWith("Błąd podczas pobierania połączenia")));

@@ -16,7 +16,7 @@ namespace Gallatro.Emcs.Common.Common.Tests
         }
 
         public class Marker { }
-        public class Inner { public Marker Marker { get; set; } }
+        public class Inner { public Marker Marker { get; set; } public Outer Parent { get; set; } }
         public class Outer { public string Text { get; set; } public Inner Inner { get; set; } }
 
         public class Source
@@ -67,6 +67,11 @@ namespace Gallatro.Emcs.Common.Common.Tests
             Assert.Null(ObjectExtensions.FindParameterOfType<Marker>(false, outer));
             Assert.Null(ObjectExtensions.FindParameterOfTypeFlat<Marker>(outer));
             Assert.Same(outer.Inner, ObjectExtensions.FindParameterOfTypeFlat<Inner>(outer));
+
+            // A child pointing back to its parent: the search ends instead of overflowing the stack.
+            var cyclic = new Outer { Inner = new Inner() };
+            cyclic.Inner.Parent = cyclic;
+            Assert.Null(ObjectExtensions.FindParameterOfType<Marker>(true, cyclic));
         }
 
         [Fact]

@@ -28,6 +28,11 @@ namespace Gallatro.Emcs.Common.Common.Tests
                 Assert.False(NumberUtil.TryParseDecimal("2.25", ",", out value));
                 Assert.False(NumberUtil.TryParseDecimal("1x5", out value));
                 Assert.Equal(0m, value);
+
+                // Where the comma is the group separator, "1,5" is still one and a half, not 15.
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                Assert.True(NumberUtil.TryParseDecimal("1,5", out value));
+                Assert.Equal(1.5m, value);
             }
             finally
             {
