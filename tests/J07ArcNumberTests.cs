@@ -50,6 +50,10 @@ namespace Gallatro.Emcs.Common.Common.Tests
 
             Assert.False(ArcNumber.Validate(valid.Substring(0, 20), out error));
             Assert.Contains("nie jest równa 21", error);
+            Assert.False(ArcNumber.Validate("24P", out error));
+            Assert.Contains("nie jest równa 21", error);
+            Assert.False(ArcNumber.Validate(valid.Substring(0, 20), true, out error));
+            Assert.Contains("nie jest równa 21", error);
         }
 
         [Fact]

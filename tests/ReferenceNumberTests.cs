@@ -47,6 +47,11 @@ namespace Gallatro.Emcs.Common.Common.Tests
             Assert.StartsWith("Computed control number", error);
             Assert.True(DDArcNumber.Validate(Numbers.WrongDigit(number), true, out error));
             Assert.Throws<DDArcNumberException>(() => new DDArcNumber(Numbers.WrongDigit(number)));
+
+            Assert.False(DDArcNumber.Validate("24PL", out error));
+            Assert.StartsWith("DDARC length wasn't equal to 21", error);
+            Assert.False(DDArcNumber.Validate(number.Substring(0, 15), true, out error));
+            Assert.StartsWith("DDARC length wasn't equal to 21", error);
         }
     }
 
@@ -106,6 +111,8 @@ namespace Gallatro.Emcs.Common.Common.Tests
             string error;
             Assert.False(EventReportNumber.Validate(Numbers.WrongDigit(generated.Number), out error));
             Assert.StartsWith("Computed control number", error);
+            Assert.False(EventReportNumber.Validate(generated.Number.Substring(0, 15) + "A", out error));
+            Assert.StartsWith("Computed control number", error);
             Assert.False(EventReportNumber.Validate("XX" + generated.Number.Substring(2), out error));
             Assert.Contains("is not known", error);
             string gb = new EventReportNumber("0000000123", "GB", Numbers.Year2024).Number;
@@ -129,6 +136,8 @@ namespace Gallatro.Emcs.Common.Common.Tests
 
             string error;
             Assert.False(ControlReportReferenceNumber.Validate(Numbers.WrongDigit(generated.Number), out error));
+            Assert.StartsWith("Computed control number", error);
+            Assert.False(ControlReportReferenceNumber.Validate(generated.Number.Substring(0, 15) + "A", out error));
             Assert.StartsWith("Computed control number", error);
             Assert.False(ControlReportReferenceNumber.Validate(generated.Number + "0", out error));
             Assert.Contains("length wasn't equal to 16", error);
@@ -162,6 +171,16 @@ namespace Gallatro.Emcs.Common.Common.Tests
             Assert.Throws<FollowUpCorrelationIDException>(() => new FollowUpCorrelationID("24XX" + FreeCode + "001"));
             Assert.False(FollowUpCorrelationID.Validate("24XI" + FreeCode + "001", out error, new Dictionary<string, bool> { { "XI", true } }));
             Assert.Throws<FollowUpCorrelationIDException>(() => new FollowUpCorrelationID("12", FreeCode, "PL", Numbers.Year2024));
+        }
+
+        [Fact]
+        public void J12_WrongLengthOrYearRefused()
+        {
+            string error;
+            Assert.False(FollowUpCorrelationID.Validate("24P", out error));
+            Assert.Contains("length wasn't equal to 28", error);
+            Assert.Throws<FollowUpCorrelationIDException>(() => new FollowUpCorrelationID("24PL" + FreeCode + "001XYZ"));
+            Assert.Throws<FollowUpCorrelationIDException>(() => new FollowUpCorrelationID("XXPL" + FreeCode + "001"));
         }
     }
 }

@@ -146,8 +146,7 @@ namespace Gallatro.Emcs.Common.Common.Util
             if (!skipControlValidation)
             {
                 calculatedControlNumber = Util.ControlNumber.CalculateControlNumeral(numberValidation.ToString());
-                // A non-digit last char throws FormatException here rather than returning false.
-                if (calculatedControlNumber != int.Parse(supposedControlNumberString))
+                if (calculatedControlNumber.ToString() != supposedControlNumberString)
                 {
                     validationError = string.Format(
                         "Computed control number('{0}') was not equal to last char of given Control Report Reference Number. Original Control Report Reference Number:'{1}', parsed Control Report Reference Number:'{2}{3}'",

@@ -168,8 +168,8 @@ namespace Gallatro.Emcs.Common.Common.Util
         }
 
         /// <summary>
-        /// The code is read from chars 4-5 and the country from chars 2-3 before any length check,
-        /// so input shorter than 6 characters throws ArgumentOutOfRangeException.
+        /// The length and the numeric year are checked in every mode; basicValidationOnly leaves
+        /// out the future-year check and the check digit.
         /// </summary>
         public static bool Validate(string ddArc, bool basicValidationOnly, out string validationError)
         {
@@ -180,6 +180,21 @@ namespace Gallatro.Emcs.Common.Common.Util
             if (string.IsNullOrEmpty(ddArc))
             {
                 validationError = "String passed to validation was " + (ddArc == null ? "null" : "empty");
+                return false;
+            }
+
+            if (ddArc.Length != 21)
+            {
+                validationError = string.Format("DDARC length wasn't equal to 21 (it was {0} instead)", ddArc.Length);
+                return false;
+            }
+
+            // extract the first two characters, they should be a valid numeric year code
+            string yearValue = ddArc.Substring(0, 2);
+            int year = 0;
+            if (!int.TryParse(yearValue, out year))
+            {
+                validationError = "First two chars('" + yearValue + "') was not a number";
                 return false;
             }
 
@@ -203,20 +218,6 @@ namespace Gallatro.Emcs.Common.Common.Util
 
             if (!basicValidationOnly)
             {
-                if (ddArc.Length != 21)
-                {
-                    validationError = string.Format("DDARC length wasn't equal to 21 (it was {0} instead)", ddArc.Length);
-                    return false;
-                }
-
-                // extract the first two characters, they should be a valid numeric year code
-                string yearValue = ddArc.Substring(0, 2);
-                int year = 0;
-                if (!int.TryParse(yearValue, out year))
-                {
-                    validationError = "First two chars('" + yearValue + "') was not a number";
-                    return false;
-                }
                 //year should be less than or equal to the curernt year
                 int currentYear = (DateTime.UtcNow.Year % 100);
                 if (year > currentYear)
@@ -243,8 +244,6 @@ namespace Gallatro.Emcs.Common.Common.Util
                 }
             }
 
-            // In basic mode the length is never checked, so a string shorter than 21 characters
-            // throws here.
             string documentControlNumeralStr = ddArc.Substring(20, 1);
 
 

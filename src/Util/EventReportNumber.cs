@@ -130,6 +130,12 @@ namespace Gallatro.Emcs.Common.Common.Util
                 return false;
             }
 
+            if (ern.Substring(4, 1) != FIXED_SIGN)
+            {
+                validationError = "Fifth char ('" + ern.Substring(4, 1) + "') is not '" + FIXED_SIGN + "'";
+                return false;
+            }
+
             var yearValue = ern.Substring(2, 2);
             int year;
             // A non-numeric year is kept as text, so the string then fails in the check-digit
@@ -148,9 +154,7 @@ namespace Gallatro.Emcs.Common.Common.Util
             {
                 //Validate Control Number
                 var calculatedControlNumeral = Util.ControlNumber.CalculateControlNumeral(noControlNumber.ToString());
-                // int.Parse throws FormatException if the last character is not a digit. The
-                // method does not return false in that case.
-                if (calculatedControlNumeral != int.Parse(ern.Substring(15, 1)))
+                if (calculatedControlNumeral.ToString() != ern.Substring(15, 1))
                 {
                     validationError = string.Format(
                         "Computed control number('{0}') was not equal to last char of given Event Report Number. Original Event Report Number:'{1}', parsed Event Report Number:'{2}{3}'",

@@ -54,8 +54,8 @@ namespace Gallatro.Emcs.Common.Common.Util
             CountryCode = countryCode;
             Year = fucYear.Year;
 
-            // The result is discarded, so an invalid country code does not stop construction.
-            Validate(Number);
+            if (!Validate(Number, out m_validationError))
+                throw new FollowUpCorrelationIDException("Nieudana walidacja - niepoprawne dane ("+m_validationError+")");
         }
 
             public int Year
@@ -136,8 +136,8 @@ namespace Gallatro.Emcs.Common.Common.Util
         }
 
         /// <summary>
-        /// Only the country code is checked. skipControlValidation is accepted but not used, and
-        /// the length is never checked.
+        /// The length, the numeric year and the country code are checked. skipControlValidation is
+        /// accepted but not used.
         /// </summary>
         public static bool Validate(string followUpCorrelationID, bool skipControlValidation, out string validationError, System.Collections.Generic.Dictionary<string, bool> disableOptions = null)
         {
@@ -146,6 +146,19 @@ namespace Gallatro.Emcs.Common.Common.Util
             if (string.IsNullOrEmpty(followUpCorrelationID))
             {
                 validationError = string.Format("String passed to validation was {0}",followUpCorrelationID == null ? "null" : "empty");
+                return false;
+            }
+
+            if (followUpCorrelationID.Length != 28)
+            {
+                validationError = string.Format("Follow-up correlation id length wasn't equal to 28 (it was {0} instead)", followUpCorrelationID.Length);
+                return false;
+            }
+
+            int year;
+            if (!int.TryParse(followUpCorrelationID.Substring(0, 2), out year))
+            {
+                validationError = "First two chars('" + followUpCorrelationID.Substring(0, 2) + "') was not a number";
                 return false;
             }
 
@@ -197,8 +210,7 @@ namespace Gallatro.Emcs.Common.Common.Util
         {
             if (!Validate(followUpCorrelationID, skipControlValidation, out m_validationError)) return false;
 
-            // Parsing relies on a length of 28 and a numeric year. Neither is checked by Validate,
-            // so bad input throws here from the Number setter.
+            // Validate has checked the length of 28 and the numeric year that parsing relies on.
             m_year = 2000 + int.Parse(followUpCorrelationID.Substring(0, 2));
             m_countryCode = followUpCorrelationID.Substring(2, 2);
             m_freeCode = followUpCorrelationID.Substring(4, 21);

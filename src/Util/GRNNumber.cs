@@ -85,9 +85,7 @@ namespace Gallatro.Emcs.Common.Common.Util
             if (_temp)
             {
                 controlNumeral = ControlNumber.CalculateControlNumeral(grnNumber.Substring(0, 16));
-                // A non-digit at position 16 makes int.Parse throw FormatException instead of
-                // failing validation.
-                if (controlNumeral != int.Parse(grnNumber.Substring(16, 1)))
+                if (controlNumeral.ToString() != grnNumber.Substring(16, 1))
                     _temp = false;
             }
             // ROK

@@ -213,6 +213,21 @@ namespace Gallatro.Emcs.Common.Common.Util
                 return false;
             }
 
+            if (arc.Length != 21)
+            {
+                validationError = string.Format("Długość ARC nie jest równa 21 (długość sprawdzanego ciągu wynosi {0})", arc.Length);
+                return false;
+            }
+
+            // extract the first two characters, they should be a valid numeric year code
+            string yearValue = arc.Substring(0, 2);
+            int year = 0;
+            if (!int.TryParse(yearValue, out year))
+            {
+                validationError = "Pierwsze dwa znaki('" + yearValue + "') nie są liczbą";
+                return false;
+            }
+
             //extract the country code
             string countryCode = arc.Substring(2, 2);
             if (!CountryCodeHelper.IsKnownCountryCode(countryCode))
@@ -229,20 +244,6 @@ namespace Gallatro.Emcs.Common.Common.Util
 
             if (!basicValidationOnly)
             {
-                if (arc.Length != 21)
-                {
-                    validationError = string.Format("Długość ARC nie jest równa 21 (długość sprawdzanego ciągu wynosi {0})", arc.Length);
-                    return false;
-                }
-
-                // extract the first two characters, they should be a valid numeric year code
-                string yearValue = arc.Substring(0, 2);
-                int year = 0;
-                if (!int.TryParse(yearValue, out year))
-                {
-                    validationError = "Pierwsze dwa znaki('" + yearValue + "') nie są liczbą";
-                    return false;
-                }
                 //year should be less than or equal to the curernt year
                 int currentYear = DateTime.UtcNow.Year % 100;
                 if (year > currentYear)
