@@ -155,10 +155,11 @@ namespace Gallatro.Emcs.Common.Common.Util
                 return false;
             }
 
+            string yearValue = followUpCorrelationID.Substring(0, 2);
             int year;
-            if (!int.TryParse(followUpCorrelationID.Substring(0, 2), out year))
+            if (!int.TryParse(yearValue, out year))
             {
-                validationError = "First two chars('" + followUpCorrelationID.Substring(0, 2) + "') was not a number";
+                validationError = "First two chars('" + yearValue + "') was not a number";
                 return false;
             }
 
