@@ -76,72 +76,70 @@ namespace Gallatro.Emcs.Common.Common.Util
         /// <returns></returns>
         private bool Validation()
         {
-            bool _temp = true;
-            int i = 0;
+            bool isValid = true;
             // Checking the length first keeps every later Substring within bounds.
             if (grnNumber.Length != 17)
-                _temp = false;
+                isValid = false;
             // KONTROLA - Bit kontrolny - check sum
-            if (_temp)
+            if (isValid)
             {
                 controlNumeral = ControlNumber.CalculateControlNumeral(grnNumber.Substring(0, 16));
                 if (controlNumeral.ToString() != grnNumber.Substring(16, 1))
-                    _temp = false;
+                    isValid = false;
             }
             // ROK
-            if (_temp)
+            if (isValid)
             {
-                _temp = Int32.TryParse(grnNumber.Substring(0, 2), out i);
-                year = i;
+                isValid = Int32.TryParse(grnNumber.Substring(0, 2), out year);
                 // Two-digit years later than the current UTC year are rejected. If the year ends
                 // in 25, prefixes 00 to 25 pass and 26 to 99 fail.
                 if (year > (DateTime.UtcNow.Year % 100))
-                    _temp = false;
+                    isValid = false;
             }
             // KODDEKLARANT
-            if (_temp)
+            if (isValid)
             {
                 countryCode = grnNumber.Substring(2, 2);
             }
             // SERIA
-            if (_temp)
+            if (isValid)
             {
                 customsOfficeCode = grnNumber.Substring(4, 4);
             }
             // ID
-            if (_temp)
+            if (isValid)
             {
                 _protectionType = grnNumber.Substring(8, 1);
                 if (_protectionType != "G" && _protectionType != "X" && _protectionType != "Y" && _protectionType != "Z")
-                    _temp = false;
+                    isValid = false;
             }
             // D T
-            if (_temp)
+            if (isValid)
             {
                 traderEntitledToProtection = grnNumber.Substring(9, 1);
                 if (traderEntitledToProtection != "D" && traderEntitledToProtection != "T")
-                    _temp = false;
+                    isValid = false;
             }
             // D-T Validation
-            if (_temp)
+            if (isValid)
             {
                 // Trader T is allowed only with types G and Y.
                 if (this.traderEntitledToProtection == "T")
                 {
                     if (this._protectionType == "X" || this._protectionType == "Z")
                     {
-                        _temp = false;
+                        isValid = false;
                     }
                 }
             }
             // UPOWAZNIONY ODBIORCA
-            if (_temp)
+            if (isValid)
             {
                 // Positions 11 to 15 are covered only by the check digit.
                 if (grnNumber.Substring(10, 1) != "A")
-                    _temp = false;
+                    isValid = false;
             }
-            return _temp;
+            return isValid;
         }
 
         public enum ProtectionType
