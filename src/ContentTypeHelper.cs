@@ -130,8 +130,7 @@ namespace Gallatro.Emcs.Common.Common
             Array.Copy(bytes, header, 8);
             try
             {
-                string str1 = System.Text.Encoding.ASCII.GetString(header);
-                return str1.StartsWith("%PDF-1.");
+                return System.Text.Encoding.ASCII.GetString(header).StartsWith("%PDF-1.");
             }
             catch (Exception)
             {
