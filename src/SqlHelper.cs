@@ -93,26 +93,26 @@ namespace Gallatro.Emcs.Common.Common
 
                 if (cmd.Parameters.Count > 0)
                 {
-                    foreach (OracleParameter va in cmd.Parameters)
+                    foreach (OracleParameter parameter in cmd.Parameters)
                     {
-                        string name = va.ParameterName;
-                        string value = Convert.ToString(va.Value);
+                        string name = parameter.ParameterName;
+                        string value = Convert.ToString(parameter.Value);
                         // A null or DBNull value prints as the SQL keyword null, without quotes.
-                        if (va.Value == null || va.Value == DBNull.Value)
+                        if (parameter.Value == null || parameter.Value == DBNull.Value)
                         {
                             value = "null";
                         }
-                        else if (va.DbType == DbType.AnsiString)
+                        else if (parameter.DbType == DbType.AnsiString)
                         {
                             value = "'" + value + "'";
                         }
-                        else if (va.DbType == DbType.DateTime)
+                        else if (parameter.DbType == DbType.DateTime)
                         {
-                            if (va.OracleDbType == OracleDbType.TimeStamp || va.OracleDbType == OracleDbType.Date)
+                            if (parameter.OracleDbType == OracleDbType.TimeStamp || parameter.OracleDbType == OracleDbType.Date)
                             {
                                 // Oracle date and timestamp values are printed down to
                                 // microseconds, for example '2020-01-02 03:04:05.000000'.
-                                value = "'" + ((DateTime)va.Value).ToString("yyyy-MM-dd HH:mm:ss.ffffff") + "'";
+                                value = "'" + ((DateTime)parameter.Value).ToString("yyyy-MM-dd HH:mm:ss.ffffff") + "'";
                             }
                             else
                             {
