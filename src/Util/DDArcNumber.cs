@@ -266,9 +266,9 @@ namespace Gallatro.Emcs.Common.Common.Util
             else
             {
                 // Without the comparison, the last character only has to be a digit.
-                if (!int.TryParse(documentControlNumeralStr, out var calculatedControlNumeral))
+                if (!int.TryParse(documentControlNumeralStr, out var documentControlNumeral))
                 {
-                    validationError = string.Format("Computed control number('{0}') was not equal to last char of given DDARC. Original DDARC:'{1}', parsed DDARC:'{2}{3}'", calculatedControlNumeral, ddArc, noControlNumber, calculatedControlNumeral);
+                    validationError = string.Format("Computed control number('{0}') was not equal to last char of given DDARC. Original DDARC:'{1}', parsed DDARC:'{2}{3}'", documentControlNumeral, ddArc, noControlNumber, documentControlNumeral);
                     return false;
                 }
             }

@@ -164,11 +164,11 @@ namespace Gallatro.Emcs.Common.Common.Util
             }
             else
             {
-                if (!int.TryParse(ern.Substring(15, 1), out var calculatedControlNumeral))
+                if (!int.TryParse(ern.Substring(15, 1), out var documentControlNumeral))
                 {
                     validationError = string.Format(
                         "Computed control number('{0}') was not equal to last char of given Event Report Number. Original Event Report Number:'{1}', parsed Event Report Number:'{2}{3}'",
-                        calculatedControlNumeral, ern, noControlNumber, calculatedControlNumeral);
+                        documentControlNumeral, ern, noControlNumber, documentControlNumeral);
                     return false;
                 }
             }

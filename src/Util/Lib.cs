@@ -289,9 +289,9 @@ namespace Gallatro.Emcs.Common.Common.Util
             }
             else
             {
-                if (!int.TryParse(documentControlNumeralStr, out var calculatedControlNumeral))
+                if (!int.TryParse(documentControlNumeralStr, out var documentControlNumeral))
                 {
-                    validationError = string.Format("Obliczona cyfra kontrolna('{0}') nie jest równa ostatniemu znakowi ARC. Oryginalny ARC:'{1}', wyliczony ARC:'{2}{3}'", calculatedControlNumeral, arc, noControlNumber, calculatedControlNumeral);
+                    validationError = string.Format("Obliczona cyfra kontrolna('{0}') nie jest równa ostatniemu znakowi ARC. Oryginalny ARC:'{1}', wyliczony ARC:'{2}{3}'", documentControlNumeral, arc, noControlNumber, documentControlNumeral);
                     return false;
                 }
             }
